@@ -283,7 +283,7 @@ public class MultiplayerAi : MonoBehaviour {
 			if(!checkingIfWalaNga){
 				internetStatus.weakInternetMe.SetActive(true);
 				GameVars.instance.GAME_IS_PAUSED = true;
-				Invoke("",5);
+				Invoke("noInternetIn5Sec",5);
 
 				checkingIfWalaNga = true;
 			}

@@ -10,6 +10,8 @@ public static class Program
 		PlayerPrefs.FilePath = Environment.GetEnvironmentVariable("GAME_PREFS") ?? Path.Combine(AppContext.BaseDirectory, "playerprefs.txt");
 		Scenes.Register();
 		Host.LoadScene(0);
+		// The first frame shows the sponsor before the player can tap.
+		Host.Frame();
 		string line;
 		while ((line = Console.ReadLine()) != null) Actions.Do(line);
 	}

@@ -20,29 +20,23 @@ public static class lorravelTools {
 
 	// Fisher-Yates shuffles, in place.
 	public static void RandomizeIntArray(int[] arr){
-		for(int i = arr.Length - 1; i > 0; i--){
-			int j = Random.Range(0, i + 1);
-			int temp = arr[i];
-			arr[i] = arr[j];
-			arr[j] = temp;
-		}
+		shuffle(arr);
 	}
 
 	public static void RandomizeIntArrayList(List<int> list){
-		for(int i = list.Count - 1; i > 0; i--){
-			int j = Random.Range(0, i + 1);
-			int temp = list[i];
-			list[i] = list[j];
-			list[j] = temp;
-		}
+		shuffle(list);
 	}
 
 	public static void RandomizeSpriteArray(Sprite[] arr){
-		for(int i = arr.Length - 1; i > 0; i--){
+		shuffle(arr);
+	}
+
+	static void shuffle<T>(IList<T> list){
+		for(int i = list.Count - 1; i > 0; i--){
 			int j = Random.Range(0, i + 1);
-			Sprite temp = arr[i];
-			arr[i] = arr[j];
-			arr[j] = temp;
+			T temp = list[i];
+			list[i] = list[j];
+			list[j] = temp;
 		}
 	}
 

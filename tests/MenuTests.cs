@@ -133,8 +133,6 @@ public class MenuTests
 		Assert.Empty(Host.Errors);
 	}
 
-	// Fault: a fresh install's settings screen shows 5 rounds (GameVars.HOW_MANY_ROUNDS' start value) while the
-	// first 2-player game plays to 3 (GameVars.StartGame's default for an unsaved count).
 	[Fact]
 	public void Job09_HeroSelection_SelectPerPlayerBuyLockedHeroSaved()
 	{
@@ -233,8 +231,6 @@ public class MenuTests
 		Assert.True(Play.Shown("ui_selectBgScreen"));
 	}
 
-	// Fault: browsing to a locked background saves it as the chosen one (Manager.bgScreenNext), so after closing the
-	// screen without buying it the next game plays the locked background.
 	[Fact]
 	public void Job11_ProfileStats_ShowsSavedStatsAndName()
 	{

@@ -29,9 +29,7 @@ public static class Actions
 		GameObject go = Host.Find(name);
 		if (go == null) { Console.WriteLine("no object " + name); return; }
 		bool called = false;
-		MonoBehaviour[] scripts = ((MonoBehaviour[])UnityEngine.Object.FindObjectsOfType(typeof(MonoBehaviour))).Where(c => c.gameObject == go).ToArray();
-		if (scripts.Length == 0 && go.GetComponent<MonoBehaviour>() != null) scripts = new[] { go.GetComponent<MonoBehaviour>() };
-		foreach (MonoBehaviour c in scripts) {
+		foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>()) {
 			MethodInfo m = c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
 				.FirstOrDefault(x => x.Name == method && x.GetParameters().Length <= 1);
 			if (m == null) continue;

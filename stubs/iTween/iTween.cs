@@ -109,17 +109,11 @@ public class iTween : MonoBehaviour
 		if (p >= 1f) Stop();
 	}
 
-	// "easeIn" curves; easeOut and easeInOut are made from them.
+	// "easeIn" curves of the eases the game uses; easeOut is made from them.
 	static readonly Dictionary<string, Func<float, float>> curves = new Dictionary<string, Func<float, float>>
 	{
-		{ "Quad", t => t * t },
-		{ "Cubic", t => t * t * t },
-		{ "Quart", t => t * t * t * t },
-		{ "Quint", t => t * t * t * t * t },
-		{ "Sine", t => 1f - (float)Math.Cos(t * Math.PI / 2) },
 		{ "Expo", t => t <= 0f ? 0f : (float)Math.Pow(2, 10 * (t - 1)) },
 		{ "Circ", t => 1f - (float)Math.Sqrt(1 - t * t) },
-		{ "Back", t => t * t * (2.70158f * t - 1.70158f) },
 		{ "Elastic", t => t <= 0f || t >= 1f ? t : -(float)(Math.Pow(2, 10 * (t - 1)) * Math.Sin((t - 1.075) * 2 * Math.PI / 0.3)) },
 		{ "Bounce", t => 1f - BounceOut(1f - t) },
 	};
@@ -138,8 +132,6 @@ public class iTween : MonoBehaviour
 	{
 		if (name == "linear") return t => t;
 		Func<float, float> f;
-		if (name.StartsWith("easeInOut") && curves.TryGetValue(name.Substring(9), out f))
-			return t => t < 0.5f ? f(t * 2) / 2 : 1 - f((1 - t) * 2) / 2;
 		if (name.StartsWith("easeIn") && curves.TryGetValue(name.Substring(6), out f)) return f;
 		if (!(name.StartsWith("easeOut") && curves.TryGetValue(name.Substring(7), out f))) f = curves["Expo"];
 		return t => 1 - f(1 - t);

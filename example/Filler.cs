@@ -66,17 +66,10 @@ public static class Filler
 			go.transform.parent = owner.transform;
 			if (t == typeof(GameObject)) return go;
 			if (t == typeof(Transform)) return go.transform;
-			return Add(go, t);
+			return go.AddComponent(t);
 		}
 		UnityEngine.Object blank = (UnityEngine.Object)Activator.CreateInstance(t, true);
 		blank.name = name;
 		return blank;
-	}
-
-	/// <summary>AddComponent of a type known only at run time.</summary>
-	public static Component Add(GameObject go, Type t)
-	{
-		MethodInfo m = typeof(GameObject).GetMethods().First(x => x.Name == "AddComponent" && x.IsGenericMethodDefinition);
-		return (Component)m.MakeGenericMethod(t).Invoke(go, null);
 	}
 }

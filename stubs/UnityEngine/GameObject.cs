@@ -54,18 +54,17 @@ namespace UnityEngine
 
 		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
-		/// <summary>The components of this object and its descendants; inactive objects only if includeInactive.</summary>
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-		{
-			return Host.Subtree(this).Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToArray();
-		}
-
 		/// <summary>Adds a component; at run time its Awake and OnEnable run at once if the object is active.</summary>
 		public T AddComponent<T>() where T : Component
 		{
-			var c = (T)Activator.CreateInstance(typeof(T));
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type type)
+		{
+			var c = (Component)Activator.CreateInstance(type);
 			Attach(c);
-			if (c is MonoBehaviour) Host.Sync((MonoBehaviour)(object)c);
+			if (c is MonoBehaviour) Host.Sync((MonoBehaviour)c);
 			return c;
 		}
 

@@ -71,15 +71,14 @@ namespace GoogleMobileAds.Api
 		public void Destroy() { }
 	}
 
-	public class InterstitialAd
+	/// <summary>What the interstitial and the reward video share: LoadAd loads it, Show plays it to its end.</summary>
+	public abstract class FullScreenAd
 	{
 		public event EventHandler<EventArgs> OnAdLoaded, OnAdOpening, OnAdClosed, OnAdLeavingApplication;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
-		bool loaded;
+		protected bool loaded;
 
-		public InterstitialAd(string adUnitId) { }
-
-		public void LoadAd(AdRequest request)
+		protected void Load()
 		{
 			loaded = true;
 			if (OnAdLoaded != null) OnAdLoaded(this, EventArgs.Empty);
@@ -90,12 +89,29 @@ namespace GoogleMobileAds.Api
 			return loaded;
 		}
 
-		public void Show()
+		// Prints what is shown, then opening, what the ad itself raises, and closed.
+		protected void Play(string shown, Action whilePlaying)
 		{
 			loaded = false;
-			Debug.Log("Interstitial shown");
+			Debug.Log(shown);
 			if (OnAdOpening != null) OnAdOpening(this, EventArgs.Empty);
+			whilePlaying();
 			if (OnAdClosed != null) OnAdClosed(this, EventArgs.Empty);
+		}
+	}
+
+	public class InterstitialAd : FullScreenAd
+	{
+		public InterstitialAd(string adUnitId) { }
+
+		public void LoadAd(AdRequest request)
+		{
+			Load();
+		}
+
+		public void Show()
+		{
+			Play("Interstitial shown", () => { });
 		}
 
 		public void Destroy()
@@ -104,35 +120,25 @@ namespace GoogleMobileAds.Api
 		}
 	}
 
-	public class RewardBasedVideoAd
+	public class RewardBasedVideoAd : FullScreenAd
 	{
 		public static readonly RewardBasedVideoAd Instance = new RewardBasedVideoAd();
 
-		public event EventHandler<EventArgs> OnAdLoaded, OnAdOpening, OnAdStarted, OnAdClosed, OnAdLeavingApplication;
-		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+		public event EventHandler<EventArgs> OnAdStarted;
 		public event EventHandler<Reward> OnAdRewarded;
-		bool loaded;
 
 		public void LoadAd(AdRequest request, string adUnitId)
 		{
-			loaded = true;
-			if (OnAdLoaded != null) OnAdLoaded(this, EventArgs.Empty);
-		}
-
-		public bool IsLoaded()
-		{
-			return loaded;
+			Load();
 		}
 
 		/// <summary>Plays the video to its end: opening, started, rewarded, closed.</summary>
 		public void Show()
 		{
-			loaded = false;
-			Debug.Log("Rewarded video shown");
-			if (OnAdOpening != null) OnAdOpening(this, EventArgs.Empty);
-			if (OnAdStarted != null) OnAdStarted(this, EventArgs.Empty);
-			if (OnAdRewarded != null) OnAdRewarded(this, new Reward { Type = "reward", Amount = 1 });
-			if (OnAdClosed != null) OnAdClosed(this, EventArgs.Empty);
+			Play("Rewarded video shown", () => {
+				if (OnAdStarted != null) OnAdStarted(this, EventArgs.Empty);
+				if (OnAdRewarded != null) OnAdRewarded(this, new Reward { Type = "reward", Amount = 1 });
+			});
 		}
 	}
 }

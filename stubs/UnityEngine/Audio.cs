@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: AudioClip, AudioSource and AudioListener; playing prints the clip's name.
+// Stand-in for the Unity engine: AudioClip, AudioSource and AudioListener; playing prints the clip's name, unless the listener is muted (volume 0).
 using System;
 
 namespace UnityEngine
@@ -19,14 +19,14 @@ namespace UnityEngine
 		public void Play()
 		{
 			isPlaying = true;
-			Console.Out.WriteLine("sound " + (clip ? clip.name : "(none)") + (loop ? " (loop)" : ""));
+			if (AudioListener.volume != 0f) Console.Out.WriteLine("sound " + (clip ? clip.name : "(none)") + (loop ? " (loop)" : ""));
 		}
 
 		public void Stop() { isPlaying = false; }
 
 		public void PlayOneShot(AudioClip clip, float volumeScale = 1f)
 		{
-			Console.Out.WriteLine("sound " + (clip ? clip.name : "(none)"));
+			if (AudioListener.volume != 0f) Console.Out.WriteLine("sound " + (clip ? clip.name : "(none)"));
 		}
 	}
 

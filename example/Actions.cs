@@ -29,7 +29,8 @@ public static class Actions
 		GameObject go = Host.Find(name);
 		if (go == null) { Console.WriteLine("no object " + name); return; }
 		bool called = false;
-		foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>()) {
+		// The object's scripts, then the object itself (a button that calls SetActive on its panel).
+		foreach (object c in go.GetComponents<MonoBehaviour>().Append<object>(go)) {
 			MethodInfo m = c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
 				.FirstOrDefault(x => x.Name == method && x.GetParameters().Length <= 1);
 			if (m == null) continue;
@@ -63,7 +64,7 @@ public static class Actions
 		}
 	}
 
-	static readonly string[] overlays = { "noNetwork", "rewardNotifyContainer", "disconnectedMe", "disconnectedEnemy", "weakInternetMe", "weakInternetEnemy", "tapToStartGmObj" };
+	static readonly string[] overlays = { "noNetwork", "disconnectedMe", "disconnectedEnemy", "weakInternetMe", "weakInternetEnemy", "tapToStartGmObj" };
 
 	static bool IsScreen(string n) { return n.StartsWith("ui_") || n.EndsWith("Screen") || n.EndsWith("screen") || overlays.Contains(n); }
 

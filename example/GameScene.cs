@@ -127,7 +127,9 @@ public static class GameScene
 			go.SetActive(false);
 
 		shop.loadingScreen = Hidden(shop.gameObject, "loadingScreen");
-		shop.rewardNotifyContainer = Hidden(shop.gameObject, "rewardNotifyContainer");
+		// The reward notice's message sits on the notice.
+		shop.rewardNotifyContainer = Hidden(screens.ui_succesAddBawang, "rewardNotifyContainer");
+		shop.rewardNotifyContainer.SetActive(true);
 		shop.rewardText = Child<Text>(shop.rewardNotifyContainer, "rewardText");
 		Sdkbox.IAP iap = Single<Sdkbox.IAP>();
 		iap.onSuccess = shop.onSuccess;

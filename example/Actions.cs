@@ -52,7 +52,8 @@ public static class Actions
 		else field.text = text;
 	}
 
-	// The active screens (active objects named ui_* or *Screen) and the texts shown on each; texts on no screen last.
+	// The active screens (active objects named ui_* or *Screen) and the texts shown on each; texts on no screen last;
+	// then what is in play.
 	static void Show()
 	{
 		GameObject[] live = Host.Objects.Where(g => g.activeInHierarchy).ToArray();
@@ -62,6 +63,22 @@ public static class Actions
 			if (screen != null) Console.WriteLine("screen " + screen.name + (texts == "" ? "" : " -- " + texts));
 			else if (texts != "") Console.WriteLine("texts -- " + texts);
 		}
+		string play = string.Join(" | ", live.Select(InPlay).Where(s => s != null));
+		if (play != "") Console.WriteLine("in play -- " + play);
+	}
+
+	// What the player acts on, if g is one: the table's bawang and decoys, mini game 1's faces and their sprites,
+	// mini game 2's plates with what they hold and its player's x, flappy's hero and rings where they are.
+	static string InPlay(GameObject g)
+	{
+		Vector3 p = g.transform.position;
+		if (g.transform.parent != null && g.transform.parent.name == "AppearanceControl") return g.name;
+		if (g.GetComponent<clickHead>() != null) return g.name + " " + g.GetComponent<clickHead>().mainImage.sprite?.name;
+		if (g.tag == "bawangMinigame") return g.name + " x " + p.x.ToString("F2") + " " + string.Join(" ", Enumerable.Range(0, g.transform.childCount)
+			.Select(g.transform.GetChild).Where(c => c.gameObject.activeSelf).Select(c => c.name));
+		if (g.name == "minigame2Player") return g.name + " x " + p.x.ToString("F2");
+		if (g.name == "flappyHero" || g.tag == "flappyRing") return g.name + " " + new Vector2(p.x, p.y);
+		return null;
 	}
 
 	static readonly string[] overlays = { "noNetwork", "disconnectedMe", "disconnectedEnemy", "weakInternetMe", "weakInternetEnemy", "tapToStartGmObj" };

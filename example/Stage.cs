@@ -79,10 +79,10 @@ public static class Stage
 		game1.buttonWithNoCon = Obj("minigame1NoContinue", screens.ui_minigame1.gameOver, 0f, 0f, false);
 		Filler.Fill(game1, mg1);
 
-		// Mini game 2: plates in a row at x = 2i - 9; the plate at x 1 (jump1) or 3 (jump2) is the one landed on.
+		// Mini game 2, its player on its play screen: plates in a row at x = 2i - 9; the plate at x 1 (jump1) or 3 (jump2) is the one landed on.
 		GameObject mg2 = Obj("minigame2", null);
 		minigame2 game2 = mg2.AddComponent<minigame2>();
-		game2.player = Clip("minigame2Player", mg2, ("strike", 1, 39), ("success", 95, 113), ("fail", 100, 114), ("fly", 115, 130), ("idle", 131, 150));
+		game2.player = Clip("minigame2Player", screens.ui_minigame2.miniGame2Screen, ("strike", 1, 39), ("success", 95, 113), ("fail", 100, 114), ("fly", 115, 130), ("idle", 131, 150));
 		game2.player.transform.position = new Vector3(1f, -1f, 0f);
 		game2.plus2Sec = Flash("plus2Sec", screens.ui_minigame2.mainScreen);
 		game2.clock = Clock("minigame2Clock", screens.ui_minigame2.mainScreen, mg2);

@@ -53,7 +53,7 @@ public static class GameScene
 		manager.noNetwork = Hidden(manager.gameObject, "noNetwork");
 		manager.bawangShopScreen = Hidden(manager.gameObject, "bawangShopScreen");
 		manager.tapToStartGmObj = Hidden(screens.ui_mainMenu, "tapToStartGmObj");
-		manager.mainMenuManangal = Clip(screens.ui_mainMenu, "mainMenuManangal", "transition", 1, 80, "title loop", 81, 140, "exit", 141, 170);
+		manager.mainMenuManangal = Stage.Clip("mainMenuManangal", screens.ui_mainMenu, ("transition", 1, 80), ("title loop", 81, 140), ("exit", 141, 170));
 		manager.bgSettings = new Manager.BG_SETTINGS[3];
 		for (int i = 0; i < 3; i++) {
 			Manager.BG_SETTINGS b = manager.bgSettings[i] = Nested<Manager.BG_SETTINGS>(screens.ui_selectBgScreen, x => { });
@@ -201,19 +201,11 @@ public static class GameScene
 		return text;
 	}
 
-	// A GAF clip with its sequences given as name, first frame, last frame.
-	static GAFMovieClip Clip(GameObject parent, string name, params object[] sequences)
-	{
-		GAFMovieClip clip = Child<GAFMovieClip>(parent, name);
-		for (int i = 0; i < sequences.Length; i += 3) clip.addSequence((string)sequences[i], (int)sequences[i + 1], (int)sequences[i + 2]);
-		return clip;
-	}
-
 	// A fighter as it stands at the table: the frame layout that GameVars' triggers and presses count on.
 	static GameObject Fighter(GameObject parent, string name, string tag)
 	{
-		GAFMovieClip clip = Clip(parent, name, "enter", 1, 80, "idle", 81, 160, "talk", 161, 226, "talk2", 227, 292, "fail", 293, 377,
-			"strike", 378, 385, "success", 386, 419, "victory", 420, 484, "idle2", 485, 540, "shocked", 541, 561, "win", 562, 681);
+		GAFMovieClip clip = Stage.Clip(name, parent, ("enter", 1, 80), ("idle", 81, 160), ("talk", 161, 226), ("talk2", 227, 292), ("fail", 293, 377),
+			("strike", 378, 385), ("success", 386, 419), ("victory", 420, 484), ("idle2", 485, 540), ("shocked", 541, 561), ("win", 562, 681));
 		clip.gameObject.tag = tag;
 		clip.gameObject.SetActive(false);
 		return clip.gameObject;

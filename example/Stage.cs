@@ -165,7 +165,7 @@ public static class Stage
 	}
 
 	// A GAF clip with its named sequences (name, first frame, last frame).
-	static GAFMovieClip Clip(string name, GameObject parent, params (string, int, int)[] sequences)
+	internal static GAFMovieClip Clip(string name, GameObject parent, params (string, int, int)[] sequences)
 	{
 		GAFMovieClip clip = Obj(name, parent).AddComponent<GAFMovieClip>();
 		foreach ((string n, int first, int last) in sequences) clip.addSequence(n, first, last);

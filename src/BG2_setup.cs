@@ -61,6 +61,9 @@ public class BG2_setup : MonoBehaviour {
 		// fighting over the position.
 		iTween.StopByName("chicken");
 		iTween.StopByName("chicken2");
+		CancelInvoke("tilaok");
+		CancelInvoke("backToWalkChicken");
+		CancelInvoke("disableChicken");
 		chicken.gameObject.SetActive(true);
 		chicken.gotoAnimationByName("walk", true);
 		lorravelTools.setGameObjectX(chicken.gameObject,4.5f,true);
@@ -99,6 +102,8 @@ public class BG2_setup : MonoBehaviour {
 	}
 	public void moveItem2(){
 		print("LOLA!");
+		CancelInvoke("lolaKamot");
+		CancelInvoke("balikLolaLakad");
 		lorravelTools.setScaleX(lolaContainer, 1f);
 		
 		lola.gotoAnimationByName("walk", true);

@@ -90,7 +90,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         
         bannerView.OnAdLoaded += this.HandleAdLoaded;
         bannerView.OnAdFailedToLoad += this.HandleAdFailedToLoad;
-        bannerView.OnAdLoaded += this.HandleAdOpened;
+        bannerView.OnAdOpening += this.HandleAdOpened;
         bannerView.OnAdClosed += this.HandleAdClosed;
         bannerView.OnAdLeavingApplication += this.HandleAdLeftApplication;
 

@@ -1664,6 +1664,7 @@ public class Manager : MonoBehaviour {
 		
 		isOnVsMatchScreen=false;
 		GameVars.instance.IS_ON_GAMEPLAY=true;
+		GameVars.instance.NOT_ON_MAIN_MENU=true;
 		
 		GameVars.instance.isCompMode=false;
 		GameVars.instance.isFindAMatchMode=false;

@@ -123,6 +123,7 @@ public class MultiplayerAi : MonoBehaviour {
 		if(winrate<=lorravelTools.randomInt(25,29)){
 			lukoSaUnaChance = lorravelTools.randomDecimal(3,7);
 		}
+		pataloChance = 0;
 		if(winrate<=45 && lorravelTools.randomInt(1,3)==1){
 			pataloChance = lorravelTools.randomInt(1,15);
 		}
@@ -190,7 +191,7 @@ public class MultiplayerAi : MonoBehaviour {
 
 
 		internetStatus.weakInternetEnemy.SetActive(false);
-		GameVars.instance.GAME_IS_PAUSED = false;
+		GameVars.instance.GAME_IS_PAUSED = internetStatus.disconnectedEnemy.activeSelf;
 	}
 
 	void gotoWinnerBecauseNoConnection(){

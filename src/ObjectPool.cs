@@ -67,7 +67,12 @@ public class ObjectPool : MonoBehaviour {
 					}
 					return pooledObject;
 				} else if (!onlyPooled) {
-					return Instantiate(objectPrefabs[i]) as GameObject;
+					GameObject newObj = Instantiate(objectPrefabs[i]) as GameObject;
+					newObj.name = prefab.name;
+					if(setYourOwnPositionHere){
+						lorravelTools.setGameObjectXY(newObj, lorravelVec2.x, lorravelVec2.y, false);
+					}
+					return newObj;
 				}
 				break;
 			}
@@ -93,7 +98,13 @@ public class ObjectPool : MonoBehaviour {
 					pooledObject.GetComponent<bawangObj>().chose(_kind);
 					return pooledObject;
 				} else if (!onlyPooled) {
-					return Instantiate(objectPrefabs[i]) as GameObject;
+					GameObject newObj = Instantiate(objectPrefabs[i]) as GameObject;
+					newObj.name = prefab.name;
+					if(setYourOwnPositionHere){
+						lorravelTools.setGameObjectXY(newObj, lorravelVec2.x, lorravelVec2.y, false);
+					}
+					newObj.GetComponent<bawangObj>().chose(_kind);
+					return newObj;
 				}
 				
 				break;

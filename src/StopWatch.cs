@@ -110,7 +110,7 @@ public class StopWatch : MonoBehaviour {
 			miloves = "0" + miloves;
 		}
 		
-		label.text = yolanda + "." + mili;	
+		label.text = yolanda + "." + miloves;	
 	}
 
 	void addClock() {

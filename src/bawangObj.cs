@@ -122,9 +122,9 @@ public class bawangObj : MonoBehaviour
 			bulok.SetActive (false);
 			mangga.SetActive (true);
 		}
-				// A last roll hides every look unless it comes up 1. The upper bound is 5 below
-				// score 8 and 3 or 4 from then on, so tomato, rotten and mango get more frequent
-				// at higher scores.
+				// A last roll turns the plate into bawang unless it comes up 1. The upper bound is 5
+				// below score 8 and 3 or 4 from then on, so tomato, rotten and mango get more
+				// frequent at higher scores.
 				int randomSiKamatisOrNot = 5;
 
 				if (minigame2.instance.score >= 8) 
@@ -139,12 +139,13 @@ public class bawangObj : MonoBehaviour
 					kamatis.SetActive(false);
 					bulok.SetActive(false);
 					mangga.SetActive(false);
+					bawang.SetActive(true);
+					_kind = "bawang";
 				}
 
 
 
-			// kind stays "kamatis" even when the last roll left nothing visible.
-			kind = "kamatis";
+			kind = _kind;
 			break;
 
 		case "bonus":

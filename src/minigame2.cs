@@ -132,9 +132,10 @@ public class minigame2 : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Spawns one plate at x=13. Kamatis odds come from randomInt(1,difficulty) == 1: 1 in 2 at the
-	/// start, certain from score 5, and a weighted pick of 1, 2 or 3 from score 10. The plate after
-	/// a kamatis is always safe, and every sixth such safe plate is a bonus.
+	/// Spawns one plate at x=13. Kamatis is asked for when randomInt(1,difficulty) == 1: 1 in 2 at
+	/// the start, always from score 5, and a weighted pick of 1, 2 or 3 from score 10 (bawangObj.chose
+	/// may still make it bawang). The plate after a kamatis is always safe, and every sixth such
+	/// safe plate is a bonus.
 	/// </summary>
 	public void generateNewPlato(){
 		int difficulty = 2;
@@ -271,7 +272,7 @@ public class minigame2 : MonoBehaviour {
 		Invoke("randomKamatisAtStart",0.01f);
 	}
 	void randomKamatisAtStart(){
-		// rndPos is always 4, so the fifth plate counted at x >= 1 is always kamatis, along with
+		// rndPos is always 4, so the fifth plate counted at x >= 1 is always asked to be kamatis, with
 		// the plate at rndIndex (1 or 2). The order follows what FindGameObjectsWithTag returns.
 		int rndIndex = lorravelTools.randomInt(1,2);
 		int rndPos = lorravelTools.randomInt(4,4);

@@ -34,6 +34,13 @@ public class ShopAndMiniGameTests
 		return plate == null ? "none" : plate.GetComponent<bawangObj>().kind;
 	}
 
+	// Mini game 2: every plate from x 1 on shows what it holds (kamatis as a tomato, rotten or mango look).
+	static void PlatesShowTheirKind()
+	{
+		foreach (bawangObj p in Host.Objects.Where(g => g.activeInHierarchy && g.transform.position.x >= 1).Select(g => g.GetComponent<bawangObj>()).Where(p => p != null))
+			Assert.True(p.kind == "kamatis" ? p.kamatis.activeSelf || p.bulok.activeSelf || p.mangga.activeSelf : (p.kind == "bonus" ? p.bonus : p.bawang).activeSelf, p.kind + " plate shows nothing");
+	}
+
 	static float Left(StopWatch clock)
 	{
 		return clock.sec + clock.mili / 60f;
@@ -216,6 +223,7 @@ public class ShopAndMiniGameTests
 				&& g.transform.position.x >= 1).Select(g => g.transform.position.x).DefaultIfEmpty(-1).Min();
 			string button = k3 == "bonus" ? "button2" : k1 == "bonus" ? "button1"
 				: (bx == 5 || bx == 9 || bx == 13) && k1 != "kamatis" ? "button1" : k3 != "kamatis" ? "button2" : "button1";
+			PlatesShowTheirKind();
 			int score = game.score;
 			float left = Left(game.clock);
 			Jump(button);
@@ -350,7 +358,7 @@ public class ShopAndMiniGameTests
 		minigame2 game = minigame2.instance;
 		foreach (string button in new[] { "button1", "button2" }) {
 			float at = button == "button1" ? 1 : 3;
-			for (int i = 0; i < 20 && PlateAt(at) != "kamatis"; i++) Jump(PlateAt(1) != "kamatis" ? "button1" : "button2");
+			for (int i = 0; i < 40 && PlateAt(at) != "kamatis"; i++) Jump(PlateAt(1) != "kamatis" ? "button1" : "button2");
 			Assert.Equal("kamatis", PlateAt(at));
 			int score = game.score;
 			string fail = Jump(button);

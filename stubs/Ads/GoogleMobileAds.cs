@@ -48,7 +48,7 @@ namespace GoogleMobileAds.Api
 
 	public class BannerView
 	{
-		public event EventHandler<EventArgs> OnAdLoaded, OnAdClosed, OnAdLeavingApplication;
+		public event EventHandler<EventArgs> OnAdLoaded, OnAdOpening, OnAdClosed, OnAdLeavingApplication;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 
 		public BannerView(string adUnitId, AdSize adSize, AdPosition position) { }

@@ -109,8 +109,8 @@ public class HeroSelection : MonoBehaviour {
 		if(slots[index].isLock==true){
 			// The price is read from the displayed label text, so the label must hold a plain
 			// integer or int.Parse throws.
-			if(GameVars.instance.TOTAL_BAWANG>=int.Parse(slots[index].price.text.ToString())){
-				GameVars.instance.minusBawang(int.Parse(slots[index].price.text.ToString()));
+			if(GameVars.instance.TOTAL_BAWANG>=int.Parse(slots[index].price.text)){
+				GameVars.instance.minusBawang(int.Parse(slots[index].price.text));
 				slots[index].priceContainer.SetActive(false);
 				slots[index].isLock=false;
 				saveSelected(index);

@@ -252,7 +252,7 @@ public class Manager : MonoBehaviour {
 		}
 		
 		//load manangal intro
-		mainMenuManangal.setFrameTriggerAnim(this.gameObject,69,"playMananagalLoop");
+		mainMenuManangal.setFrameTriggerAnim(gameObject,69,"playMananagalLoop");
 		Invoke("checkRoundSaved",0.1f);
 		
 		
@@ -996,9 +996,9 @@ public class Manager : MonoBehaviour {
 		
 		if(bgSettings[bgCnt].isLock){
 			
-			if(GameVars.instance.TOTAL_BAWANG>=int.Parse(bgSettings[bgCnt].price.text.ToString()))
+			if(GameVars.instance.TOTAL_BAWANG>=int.Parse(bgSettings[bgCnt].price.text))
 			{
-				GameVars.instance.minusBawang(int.Parse(bgSettings[bgCnt].price.text.ToString()));
+				GameVars.instance.minusBawang(int.Parse(bgSettings[bgCnt].price.text));
 				bgSettings[bgCnt].lockScreen.SetActive(false);
 				bgSettings[bgCnt].isLock=false;
 				PlayerPrefs.SetInt(saveFileName+"bg_item_"+bgCnt,1);
@@ -1277,7 +1277,6 @@ public class Manager : MonoBehaviour {
 		// The displayed range runs from 70% of the base reaction time up to the full time. Each
 		// value is cut to 4 characters, so 0.5 becomes "0.35 - 0.5".
 		string inGameReactiontym=string.Empty+Computer.instance.reactionTime*0.7f;
-		inGameReactiontym=inGameReactiontym.Substring(0,inGameReactiontym.Length);
 		
 		if(inGameReactiontym.Length>=4)inGameReactiontym=inGameReactiontym.Substring(0,4);
 		

@@ -29,7 +29,7 @@ public class Shoe : MonoBehaviour
 
 			// The two 1.2 factors cancel, so volume is 1/cnt: 1.0, 0.5, 0.33 on the 1st, 2nd and
 			// 3rd ground hit.
-			float vol = 1f / ((float)cnt * 1.2f);
+			float vol = 1f / (cnt * 1.2f);
 			SoundSystem.instance.playAudioClip (SoundSystem.instance.shoeFall, vol * 1.2f, false);
 		} 
 	}

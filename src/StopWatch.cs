@@ -42,7 +42,7 @@ public class StopWatch : MonoBehaviour {
 		float stopWatchSpeed = 0.015f;
 		min = _min;
 		sec = _sec;
-		label.text = _sec + "" + string.Empty;
+		label.text = _sec + string.Empty;
 		if (isCountdown) {
 			CancelInvoke ("minusClock");
 			InvokeRepeating("minusClock", 1f, stopWatchSpeed);
@@ -91,21 +91,17 @@ public class StopWatch : MonoBehaviour {
 			sec = 60;
 		}
 		
-		string me = string.Empty;
-		me = string.Empty + min;
 		if (min <= 0) {
 			min = 0;
 
 		}
 
-		string yolanda = string.Empty;
-		yolanda = string.Empty + sec;
+		string yolanda = string.Empty + sec;
 		if (yolanda.Length <= 1) {
 			yolanda = "0" + sec;
 		}
 		
-		string miloves = string.Empty;
-		miloves = string.Empty + mili;
+		string miloves = string.Empty + mili;
 		if (miloves.Length == 1) {
 			miloves = "0" + miloves;
 		}
@@ -124,17 +120,14 @@ public class StopWatch : MonoBehaviour {
 			sec = 0;
 		}
 
-		string me = string.Empty;
-		me = string.Empty + min;
+		string me = string.Empty + min;
 
-		string yolanda = string.Empty;
-		yolanda = string.Empty + sec;
+		string yolanda = string.Empty + sec;
 		if (yolanda.Length <= 1) {
 			yolanda = "0" + sec;
 		}
 
-		string miloves = string.Empty;
-		miloves = string.Empty + mili;
+		string miloves = string.Empty + mili;
 		if (miloves.Length == 1) {
 			miloves = "0" + miloves;
 		}

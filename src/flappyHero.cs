@@ -34,10 +34,8 @@ public class flappyHero: MonoBehaviour
 
 		if (collider.tag == "bawang") 
 		{
-			{
-				minigameFlappy.instance.addPoint ();
-				collider.gameObject.SetActive (false);
-			}
+			minigameFlappy.instance.addPoint ();
+			collider.gameObject.SetActive (false);
 		}
 	}
 

@@ -86,9 +86,8 @@ public class minigame2 : MonoBehaviour {
 	/// landing area and what it holds.
 	/// </summary>
 	public void checkWhatGet(){
-		GameObject[] array;
-		array = GameObject.FindGameObjectsWithTag("bawangMinigame");
-		foreach(GameObject child in array)
+		GameObject[] plates = GameObject.FindGameObjectsWithTag("bawangMinigame");
+		foreach(GameObject child in plates)
 		{
 			if(child.GetComponent<bawangObj>().checkKungAnoNakuwa() != "notOnTheGetArea"){
 				// On a failed landing after jump2, the player is pushed back the two units that
@@ -221,9 +220,8 @@ public class minigame2 : MonoBehaviour {
 		bgMove = false;
 	}
 	public void moveToTheLeft2Space(){
-		GameObject[] array;
-		array = GameObject.FindGameObjectsWithTag("bawangMinigame");
-		foreach(GameObject child in array)
+		GameObject[] plates = GameObject.FindGameObjectsWithTag("bawangMinigame");
+		foreach(GameObject child in plates)
 		{
 			bgMove = true;
 			// Each plate moves 4 units for jump2 and 2 units for a single jump, which matches the
@@ -234,9 +232,8 @@ public class minigame2 : MonoBehaviour {
 		removeGameObjectIfLagpasNa();
 	}
 	public void moveToTheLeft(){
-		GameObject[] array;
-		array = GameObject.FindGameObjectsWithTag("bawangMinigame");
-		foreach(GameObject child in array)
+		GameObject[] plates = GameObject.FindGameObjectsWithTag("bawangMinigame");
+		foreach(GameObject child in plates)
 		{
 			bgMove = true;
 			lorravelTools.tweenPosition(child ,0.33f,child.transform.position.x-2,child.transform.position.y,0,"circ",true,false,"none");
@@ -277,9 +274,8 @@ public class minigame2 : MonoBehaviour {
 		int rndIndex = lorravelTools.randomInt(1,2);
 		int rndPos = lorravelTools.randomInt(4,4);
 		int count =0 ;
-		GameObject[] array;
-		array = GameObject.FindGameObjectsWithTag("bawangMinigame");
-		foreach(GameObject child in array)
+		GameObject[] plates = GameObject.FindGameObjectsWithTag("bawangMinigame");
+		foreach(GameObject child in plates)
 		{
 			if(child.transform.position.x>=1){
 				if(rndIndex == count || rndPos == count){

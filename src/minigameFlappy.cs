@@ -95,7 +95,7 @@ public class minigameFlappy : MonoBehaviour {
 		naHitungBottom = false;
 		score = 0;
 		ScreenManager.instance.ui_minigameFlappy.gameScore.text = "";
-		flappyHero.instance.resetDila();;
+		flappyHero.instance.resetDila();
 		isHitRingSide = false;
 		tempScoreForCounter = 0;
 		// InvokeRepeating is cancelled only in restart, so calling reset twice without restart

@@ -13,7 +13,7 @@ public class physicsHero : MonoBehaviour {
 	/// </summary>
 	public void OnEnable () {
         rigidBody = GetComponent<Rigidbody2D>();
-        this.transform.rotation = Quaternion.Euler(new Vector2(0,0));
+        transform.rotation = Quaternion.Euler(new Vector2(0,0));
 		rigidBody.velocity = new Vector2(0,0);
 		rigidBody.AddForce(Vector2.right * (lorravelTools.randomDecimal(135,200)));
 		rigidBody.AddTorque(lorravelTools.randomDecimal(-10,-70));

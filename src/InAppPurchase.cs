@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 using UnityEngine.UI;
 
 public class InAppPurchase : MonoBehaviour {
@@ -7,7 +6,6 @@ public class InAppPurchase : MonoBehaviour {
 	Sdkbox.IAP _iap;
 
 
-	private static Dictionary<string, int> dt;
 	public GameObject rewardNotifyContainer;
 	public GameObject loadingScreen;
 

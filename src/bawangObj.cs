@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 
 public class bawangObj : MonoBehaviour 
@@ -19,12 +18,6 @@ public class bawangObj : MonoBehaviour
 
 	public string kind = "bawang"; //bawang //kamatis //bonus
 	string chosenKind;
-
-	private static Dictionary< string, int >dr;
-
-	private static Dictionary< string, int >ds;
-
-
 
 
 	// Use this for initialization

@@ -142,15 +142,15 @@ public class GameVars : MonoBehaviour
         }
 
         // Against the computer the round count grows with level: levels 1-2 give 2 rounds, 3-4
-        // give 3, 5-6 give 4, and 7 or more gives 5. The cap at 5 can't trigger here, since n is
-        // at most 3.
+        // give 3, 5-6 give 4, and 7 or more gives 5. The cap at 5 can't trigger here,
+        // since extraRounds is at most 3.
         if (isCompMode)
         {
-            int n = 0;
-            if (Computer.instance.level >= 3) n = 1;
-            if (Computer.instance.level >= 5) n = 2;
-            if (Computer.instance.level >= 7) n = 3;
-            HOW_MANY_ROUNDS = 2 + n;
+            int extraRounds = 0;
+            if (Computer.instance.level >= 3) extraRounds = 1;
+            if (Computer.instance.level >= 5) extraRounds = 2;
+            if (Computer.instance.level >= 7) extraRounds = 3;
+            HOW_MANY_ROUNDS = 2 + extraRounds;
 
             if (HOW_MANY_ROUNDS >= 5)
             {
@@ -562,8 +562,8 @@ public class GameVars : MonoBehaviour
 
         harangInRound.SetActive(true);
 
-        int bonusByRound = 0;
         int bonusByMode = 0;
+        int bonusByRound = 0;
 
         //+10 sa 2player mode//
 
@@ -571,7 +571,7 @@ public class GameVars : MonoBehaviour
         {
             if (player1_points - player2_points >= 3)
             {
-                bonusByMode = 3;
+                bonusByRound = 3;
             }
         }
 
@@ -583,7 +583,7 @@ public class GameVars : MonoBehaviour
 
                 Manager.instance.dataStats.match2Player++;
 
-                bonusByRound = 10;
+                bonusByMode = 10;
 
                 break;
 
@@ -593,14 +593,14 @@ public class GameVars : MonoBehaviour
                 {
                     Manager.instance.showWinScreen("comp");
                     // A win against the computer pays 3 + 3 × level. For example, level 4 pays 15.
-                    bonusByRound = 3 + (Computer.instance.level * 3);
+                    bonusByMode = 3 + (Computer.instance.level * 3);
                 }     
                 else
                 {
                     Manager.instance.showGameOver(true);
 
-                    bonusByRound = 2;
-                    bonusByMode = 0;
+                    bonusByMode = 2;
+                    bonusByRound = 0;
                 }
 
                 // The best level is saved after any result, win or loss, once it is higher than
@@ -625,7 +625,7 @@ public class GameVars : MonoBehaviour
                     Manager.instance.showWinScreen("match");
                     Manager.instance.dataStats.wins++;
 
-                    bonusByRound = Manager.instance.findAMatchReward;
+                    bonusByMode = Manager.instance.findAMatchReward;
                 }
                 else
                 {
@@ -636,8 +636,8 @@ public class GameVars : MonoBehaviour
                     Manager.instance.showGameOver(false);
                
 
-                    bonusByRound = 1;
-                    bonusByMode = 0;
+                    bonusByMode = 1;
+                    bonusByRound = 0;
                 }
 
                 MultiplayerAi.instance.cancelAllInvoke();
@@ -646,7 +646,7 @@ public class GameVars : MonoBehaviour
         }
 
         // The total is computed before the delayed text at 2.15 s reads totalBonusBawang.
-        totalBonusBawang = bonusByRound + bonusByMode;
+        totalBonusBawang = bonusByMode + bonusByRound;
 
         Manager.instance.dataStats.bawangEarned += totalBonusBawang;
 

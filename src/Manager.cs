@@ -1074,7 +1074,7 @@ public class Manager : MonoBehaviour {
 		vs2playerScreen.heroPL1[HeroSelection.instance.PL1_selectedSlotIndex].SetActive(true);
 		vs2playerScreen.heroPL2[HeroSelection.instance.PL2_selectedSlotIndex].SetActive(true);
 		
-		//reset manangal chosen profile für multiplayer
+		//reset manangal chosen profile for multiplayer
 		MultiplayerAi.instance.chosenManananggal=0;
 		
 	}
@@ -1271,7 +1271,7 @@ public class Manager : MonoBehaviour {
 		
 		vsCompScreen.compHero[GameVars.instance.chosenCompHero].SetActive(true);
 		
-		//reset manangal chosen profile für multiplayer
+		//reset manangal chosen profile for multiplayer
 		MultiplayerAi.instance.chosenManananggal=GameVars.instance.chosenCompHero;
 		
 		// The displayed range runs from 70% of the base reaction time up to the full time. Each

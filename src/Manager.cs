@@ -219,8 +219,8 @@ public class Manager : MonoBehaviour {
 		// AppearanceControl, HeroSelection and GameVars already exist when they run.
 		Invoke("checkIfFirstTry",0.1f);
 		
-		// A value of -1 is SleepTimeout.NeverSleep, so the screen does not dim during play.
-		Screen.sleepTimeout=-1;
+		// The screen does not dim during play.
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 		
 		// An empty stored name means none has been saved yet. The default is written back so later
 		// runs read it directly.

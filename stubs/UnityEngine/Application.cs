@@ -23,6 +23,11 @@ namespace UnityEngine
 		public static int sleepTimeout { get; set; }
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class SystemInfo
 	{
 		public static string deviceModel { get { return "Stand-in Device"; } }

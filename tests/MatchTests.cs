@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The three match modes (versus computer, two players, find a match), issue 7's lost connection, and the
+/// The three match modes (versus computer, two players, find a match), a lost connection in a match, and the
 /// rules they rest on: the find-a-match checks, the rewards of gotoWinScreen, the computer's levels, wrong strikes.
 /// </summary>
 public class MatchTests
@@ -43,7 +43,7 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void Job05_VersusComputer_WinNextLevelThenGameOver()
+	public void VersusComputer_WinNextLevelThenGameOver()
 	{
 		MenuNamed();
 		int bawang = G.TOTAL_BAWANG;
@@ -79,7 +79,7 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void Job06_TwoPlayers_StrikesWrongStrikeWinAndRematch()
+	public void TwoPlayers_StrikesWrongStrikeWinAndRematch()
 	{
 		MenuNamed();
 		int bawang = G.TOTAL_BAWANG;
@@ -121,7 +121,7 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void Job07_FindAMatch_FeeSearchPlayAndReward()
+	public void FindAMatch_FeeSearchPlayAndReward()
 	{
 		MenuNamed();
 		int bawang = G.TOTAL_BAWANG;
@@ -157,9 +157,9 @@ public class MatchTests
 		Assert.Empty(Host.Errors);
 	}
 
-	// Issue 7: the connection coming back within 5 s lets the match go on; off for longer, disconnected and menu.
+	// The connection coming back within 5 s lets the match go on; off for longer, disconnected and menu.
 	[Fact]
-	public void Issue07_FindAMatch_ConnectionLostOver5s_DisconnectedAndBackToMenu()
+	public void FindAMatch_ConnectionLostOver5s_DisconnectedAndBackToMenu()
 	{
 		MenuNamed();
 		Play.Do("tap Manager animateSelectMode", "tap Manager selectModeFindAMatch");

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The menu's jobs: launch, main menu, names, select mode, settings, shops, stats, options, back to the menu.</summary>
+/// <summary>The menu: launch, main menu, names, select mode, settings, shops, stats, options, back to the menu.</summary>
 public class MenuTests
 {
 	static string Key(string name) { return Manager.instance.saveFileName + name; }
@@ -19,7 +19,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job01_Launch_SceneLoadsIntroOnFirstThreeLaunchesCountSaved()
+	public void Launch_SceneLoadsIntroOnFirstThreeLaunchesCountSaved()
 	{
 		for (int launch = 1; launch <= 4; launch++) {
 			Play.Launch(fresh: launch == 1);
@@ -35,7 +35,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job02_MainMenu_TransitionThenTitleLoopWithTapToStartMusicVersionAndBonus()
+	public void MainMenu_TransitionThenTitleLoopWithTapToStartMusicVersionAndBonus()
 	{
 		Play.Launch();
 		GAFMovieClip clip = Play.Find("mainMenuManangal").GetComponent<GAFMovieClip>();
@@ -55,7 +55,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job03_PlayerNames_SavedWithoutSpacesReadBackAndDefaultNameStopsAMode()
+	public void PlayerNames_SavedWithoutSpacesReadBackAndDefaultNameStopsAMode()
 	{
 		Play.Launch();
 		Play.Do("wait 0.5", "tap Manager animateSelectMode", "tap Manager selectModeVs2Player", "wait 1");
@@ -84,7 +84,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job04_SelectMode_EntranceFeeFiveTimesStreakPlusOneCappedAt50()
+	public void SelectMode_EntranceFeeFiveTimesStreakPlusOneCappedAt50()
 	{
 		Play.Launch();
 		Play.Do("wait 0.5");
@@ -108,7 +108,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job08_GameSettings_RoundsStayTwoToFiveSavedAndUsedByTwoPlayerGames()
+	public void GameSettings_RoundsStayTwoToFiveSavedAndUsedByTwoPlayerGames()
 	{
 		Play.Launch();
 		Play.Do("wait 0.5");
@@ -134,7 +134,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job09_HeroSelection_SelectPerPlayerBuyLockedHeroSaved()
+	public void HeroSelection_SelectPerPlayerBuyLockedHeroSaved()
 	{
 		Play.Launch();
 		Play.Do("wait 0.5", "tap Manager showHeroSelectScreen", "wait 1");
@@ -184,7 +184,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job10_BackgroundSelection_BoundsBuySavedAndPlayedInGame()
+	public void BackgroundSelection_BoundsBuySavedAndPlayedInGame()
 	{
 		Play.Launch();
 		Play.Do("wait 0.5");
@@ -232,7 +232,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job11_ProfileStats_ShowsSavedStatsAndName()
+	public void ProfileStats_ShowsSavedStatsAndName()
 	{
 		Play.Launch();
 		Play.Do("wait 0.5", "tap Manager showProfileStats", "wait 1");
@@ -264,7 +264,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job15_OptionsCreditsRateLinks_VolumeScreensAndAddresses()
+	public void OptionsCreditsRateLinks_VolumeScreensAndAddresses()
 	{
 		Play.Launch();
 		try {
@@ -294,7 +294,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job19_BackToMenu_GameScreensClosedPoolsEmptiedMenuShown()
+	public void BackToMenu_GameScreensClosedPoolsEmptiedMenuShown()
 	{
 		Play.Launch();
 		Play.Do("wait 0.5");

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>Jobs 12-14 and 16-18: the bawang shop, the reward video, the ads and the three mini games; then their rules.</summary>
+/// <summary>The bawang shop, the reward video, the ads and the three mini games; then their rules.</summary>
 public class ShopAndMiniGameTests
 {
 	static int Bawang { get { return GameVars.instance.TOTAL_BAWANG; } }
@@ -72,7 +72,7 @@ public class ShopAndMiniGameTests
 	}
 
 	[Fact]
-	public void Job12_BawangShop_PurchaseAnsweredUnpaid_GrantsNothing_NoConnectionNotice()
+	public void BawangShop_PurchaseAnsweredUnpaid_GrantsNothing_NoConnectionNotice()
 	{
 		Play.ToMenu();
 		GameObject loading = InAppPurchase.instance.loadingScreen;
@@ -100,7 +100,7 @@ public class ShopAndMiniGameTests
 	}
 
 	[Fact]
-	public void Job13_RewardVideo_FinishedGives60AndNotice_SkippedNothing()
+	public void RewardVideo_FinishedGives60AndNotice_SkippedNothing()
 	{
 		Play.ToMenu();
 		Play.Do("tap Manager showBawangVal", "wait 1");
@@ -127,7 +127,7 @@ public class ShopAndMiniGameTests
 
 	// Mini game 1 played five times to its game over on a first launch: the interstitial every third game from the second.
 	[Fact]
-	public void Job14_Ads_GameOverBannerAndInterstitialCadence()
+	public void Ads_GameOverBannerAndInterstitialCadence()
 	{
 		Play.ToMenu();
 		Manager.gameOverCount = 0;
@@ -148,7 +148,7 @@ public class ShopAndMiniGameTests
 	}
 
 	[Fact]
-	public void Job16_MiniGame1_AlikeFacesScore_TimeUpGameOver_ContinueAfterVideo()
+	public void MiniGame1_AlikeFacesScore_TimeUpGameOver_ContinueAfterVideo()
 	{
 		Play.ToMenu();
 		Play.Do("tap Manager selectMinigame1", "wait 2");
@@ -200,7 +200,7 @@ public class ShopAndMiniGameTests
 	}
 
 	[Fact]
-	public void Job17_MiniGame2_BawangScores_BonusAdds2Sec_TimeUpGameOver_ContinueAfterVideo()
+	public void MiniGame2_BawangScores_BonusAdds2Sec_TimeUpGameOver_ContinueAfterVideo()
 	{
 		Play.ToMenu();
 		Play.Do("tap Manager selectMinigame2", "wait 2");
@@ -257,7 +257,7 @@ public class ShopAndMiniGameTests
 	}
 
 	[Fact]
-	public void Job18_MiniGameFlappy_FlapsRingsScoreTenthBonus_GroundBreaksHero_GameOver()
+	public void MiniGameFlappy_FlapsRingsScoreTenthBonus_GroundBreaksHero_GameOver()
 	{
 		Play.ToMenu();
 		Play.Do("tap Manager selectMinigameFlappy", "wait 2");

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The project's helpers the jobs rest on (issue 4): random picks and the connection check.</summary>
+/// <summary>The project's helpers the game rests on: random picks and the connection check.</summary>
 public class ToolsTests
 {
 	[Fact]
